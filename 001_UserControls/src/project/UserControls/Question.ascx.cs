@@ -1,0 +1,34 @@
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+public partial class UserControls_Question : MessagePopup
+{
+    #region Overrided Properties
+    public override string Title
+    {
+        get
+        {
+            return NameLabel.Text;
+        }
+        set
+        {
+            NameLabel.Text = value;
+        }
+    }
+    public override string MessageText
+    {
+        get
+        {
+            return MessageLabel.Text;
+        }
+        set
+        {
+            MessageLabel.Text = value;
+        }
+    }
+    #endregion
+}

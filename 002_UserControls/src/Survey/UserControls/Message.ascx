@@ -1,0 +1,23 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeFile="Message.ascx.cs" Inherits="UserControls_Message" %>
+<div>
+    <table>
+        <tr>
+            <td>
+                <asp:Label ID="NameLabel" runat="server" ForeColor="White"></asp:Label></td>
+        </tr>
+        <tr>
+            <td>
+                <asp:Label ID="MessageLabel" runat="server"></asp:Label></td>
+        </tr>
+        <tr>
+            <td style="padding-right: 10px; padding-bottom: 10px" align="right" colspan="2">
+                <asp:Button ID="OkButton" runat="server" CssClass="submit" Text="OK" Width="60px" OnClick="OkButton_Click" /></td>
+        </tr>
+    </table>
+</div>
+
+<script language="javascript" type="text/javascript">
+<!-- 
+document.body.style.overflow='hidden'; // remove scrollbars
+-->
+</script>

@@ -1,0 +1,4 @@
+public partial class UserControls_Message : PopupBase
+{
+  
+}

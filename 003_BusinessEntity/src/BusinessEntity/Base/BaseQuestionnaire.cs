@@ -1,0 +1,76 @@
+using System;
+
+namespace AspQuestionnaire.BusinessEntity.Base
+{
+	#region BaseQuestionnaire
+	/// <summary>
+	/// This object represents the properties and methods of a Questionnaire.
+	/// </summary>
+	[System.Serializable]
+	public abstract class BaseQuestionnaire 
+	{
+		#region Id
+		/// <summary>
+		/// Get or sets the id.
+		/// </summary>
+		public virtual System.Guid Id
+		{
+			get { return m_id; }
+			set { m_id = value; }
+		}
+		#endregion
+
+		#region Name
+		/// <summary>
+		/// Get or sets the name.
+		/// </summary>
+		public virtual string Name
+		{
+			get { return m_name; }
+			set { m_name = value; }
+		}
+		#endregion
+
+		#region Description
+		/// <summary>
+		/// Get or sets the description.
+		/// </summary>
+		public virtual string Description
+		{
+			get { return m_description; }
+			set { m_description = value; }
+		}
+		#endregion
+
+		#region ProgramId
+		/// <summary>
+		/// Get or sets the programId.
+		/// </summary>
+		public virtual System.Guid ProgramId
+		{
+			get { return m_programId; }
+			set { m_programId = value; }
+		}
+		#endregion
+
+		#region IsDeleted
+		/// <summary>
+		/// Get or sets the isDeleted.
+		/// </summary>
+		public virtual bool IsDeleted
+		{
+			get { return m_isDeleted; }
+			set { m_isDeleted = value; }
+		}
+		#endregion
+
+			
+//*****************************  VARIABLES  **********************************************
+		private bool m_isDeleted;
+		private System.Guid m_id = System.Guid.Empty;
+		private string m_name = string.Empty;
+		private string m_description = string.Empty;
+		private System.Guid m_programId = System.Guid.Empty;
+	} // End of BaseQuestionnaire
+	#endregion
+}
