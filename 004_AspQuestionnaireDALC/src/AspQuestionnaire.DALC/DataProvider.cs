@@ -159,13 +159,13 @@ namespace AspQuestionnaire.DALC
 
         #region Questionnaire
 
-        public List<Questionnaire> GetQuestionnaireListForProgram(Guid programId)
+        public QuestionnaireCollection GetQuestionnaireListForProgram(Guid programId)
         {
             try
             {
                 Logger.Write(String.Format("GetQuestionnaireListForProgram \n Assembly - {0}", Assembly.GetExecutingAssembly().FullName));
                 Database database = DatabaseFactory.CreateDatabase("AspQuestionnaireServer");
-                List<Questionnaire> returnValue = new List<Questionnaire>();
+                QuestionnaireCollection returnValue = new QuestionnaireCollection();
                 string sql = "[GetQuestionnaireListForProgram]";
                 DbCommand dbCommand = database.GetSqlStringCommand(sql);
                 dbCommand.CommandType = CommandType.StoredProcedure;
@@ -189,13 +189,13 @@ namespace AspQuestionnaire.DALC
             }
         }
 
-        public List<Questionnaire> GetFullQuestionnaireListForProgram(Guid programId)
+        public QuestionnaireCollection GetFullQuestionnaireListForProgram(Guid programId)
         {
             try
             {
                 Logger.Write(String.Format("GetFullQuestionnaireListForProgram \n Assembly - {0}", Assembly.GetExecutingAssembly().FullName));
                 Database database = DatabaseFactory.CreateDatabase("AspQuestionnaireServer");
-                List<Questionnaire> returnValue = new List<Questionnaire>();
+                QuestionnaireCollection returnValue = new QuestionnaireCollection();
                 string sql = "[GetFullQuestionnaireListForProgram]";
                 DbCommand dbCommand = database.GetSqlStringCommand(sql);
                 dbCommand.CommandType = CommandType.StoredProcedure;
@@ -335,13 +335,13 @@ namespace AspQuestionnaire.DALC
                 throw;
             }
         }
-        public List<Question> GetQuestionListForQuestionnaire(Guid questionnaireId)
+        public QuestionCollection GetQuestionListForQuestionnaire(Guid questionnaireId)
         {
             try
             {
                 Logger.Write(String.Format("GetQuestionnaireListForProgram \n Assembly - {0}", Assembly.GetExecutingAssembly().FullName));
                 Database database = DatabaseFactory.CreateDatabase("AspQuestionnaireServer");
-                List<Question> returnValue = new List<Question>();
+                QuestionCollection returnValue = new QuestionCollection();
                 string sql = "[GetQuestionListForQuestionnaire]";
                 DbCommand dbCommand = database.GetSqlStringCommand(sql);
                 dbCommand.CommandType = CommandType.StoredProcedure;
@@ -435,13 +435,13 @@ namespace AspQuestionnaire.DALC
 
         #region Answer
 
-        public List<Answer> GetAnswerListForQuestion(Guid questionId)
+        public AnswerCollection GetAnswerListForQuestion(Guid questionId)
         {
             try
             {
                 Logger.Write(String.Format("GetQuestionnaireListForProgram \n Assembly - {0}", Assembly.GetExecutingAssembly().FullName));
                 Database database = DatabaseFactory.CreateDatabase("AspQuestionnaireServer");
-                List<Answer> returnValue = new List<Answer>();
+                AnswerCollection returnValue = new AnswerCollection();
                 string sql = "[GetAnswerListForQuestion]";
                 DbCommand dbCommand = database.GetSqlStringCommand(sql);
                 dbCommand.CommandType = CommandType.StoredProcedure;
