@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" Inherits="UserControls_QuestionnaireList" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeFile="QuestionnaireList.ascx.cs" Inherits="UserControls_QuestionnaireList" %>
 <asp:Repeater ID="ProgramRepeater" runat="server" DataSourceID="ProgramObjectDataSource">
     <HeaderTemplate>
         <table>
