@@ -21,7 +21,7 @@
             <asp:ObjectDataSource ID="CompanyObjectDataSource" runat="server" SelectMethod="GetCompanyList"
                 TypeName="AspQuestionnaire.DALC.DataProvider" DeleteMethod="UpdateCompanyStatus">
                 <DeleteParameters>
-                    <asp:Parameter Name="Id" Type="Object" />
+                    <asp:Parameter Name="Id" />
                 </DeleteParameters>
             </asp:ObjectDataSource>
         </td>
@@ -62,8 +62,7 @@
             <asp:ObjectDataSource ID="DetailObjectDataSource" runat="server" TypeName="AspQuestionnaire.DALC.DataProvider"
                 SelectMethod="GetCompanyById" UpdateMethod="UpdateCompany" InsertMethod="InsertCompany">
                 <SelectParameters>
-                    <asp:ControlParameter ControlID="CompanyGridView" Name="Id" PropertyName="SelectedValue"
-                        Type="Object" />
+                    <asp:ControlParameter ControlID="CompanyGridView" Name="Id" PropertyName="SelectedValue" />
                 </SelectParameters>
                 <UpdateParameters>
                     <asp:Parameter Name="Name" Type="String" />

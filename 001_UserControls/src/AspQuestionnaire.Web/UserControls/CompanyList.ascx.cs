@@ -25,6 +25,7 @@ public partial class UserControls_CompanyList : System.Web.UI.UserControl
     {
         CompanyGridView.DataBind();  
         CompanyDetailsView.ChangeMode(DetailsViewMode.Insert);  
+        e.KeepInInsertMode = true;
     }
 
     protected void CompanyDetailsView_ItemUpdated(object sender, DetailsViewUpdatedEventArgs e)

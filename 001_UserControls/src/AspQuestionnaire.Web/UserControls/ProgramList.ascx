@@ -22,7 +22,7 @@
             <asp:ObjectDataSource ID="ProgramObjectDataSource" runat="server" SelectMethod="GetProgramList"
                 TypeName="AspQuestionnaire.DALC.DataProvider" DeleteMethod="UpdateProgramStatus">
                 <DeleteParameters>
-                    <asp:Parameter Name="Id" Type="Object" />
+                    <asp:Parameter Name="Id" />
                 </DeleteParameters>
             </asp:ObjectDataSource>
         </td>
@@ -62,7 +62,7 @@
             <asp:ObjectDataSource ID="DetailObjectDataSource" runat="server" TypeName="AspQuestionnaire.DALC.DataProvider"
                 SelectMethod="GetProgramById" UpdateMethod="UpdateProgram" InsertMethod="InsertProgram">
                 <SelectParameters>
-                    <asp:ControlParameter ControlID="ProgramGridView" Name="Id" PropertyName="SelectedValue" Type="Object" />
+                    <asp:ControlParameter ControlID="ProgramGridView" Name="Id" PropertyName="SelectedValue" />
                 </SelectParameters>
                 <UpdateParameters>
                     <asp:Parameter Name="Name" Type="String" />

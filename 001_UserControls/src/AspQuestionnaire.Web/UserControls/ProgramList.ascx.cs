@@ -26,6 +26,7 @@ public partial class UserControls_ProgramList : System.Web.UI.UserControl
         ProgramGridView.DataBind();
         //change mode to insert mode
         ProgramDetailsView.ChangeMode(DetailsViewMode.Insert);
+        e.KeepInInsertMode = true;
     }
     protected void ProgramDetailsView_ItemUpdated(object sender, DetailsViewUpdatedEventArgs e)
     {
