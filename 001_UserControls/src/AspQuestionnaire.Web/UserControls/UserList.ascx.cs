@@ -51,6 +51,7 @@ public partial class UserControls_UserList : System.Web.UI.UserControl
         userGridView.DataBind();
         //set detailsview to insert mode
         UserDetailsView.ChangeMode(DetailsViewMode.Insert);
+        e.KeepInInsertMode = true;
     }
 
     //method to call after item is update

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using NUnit.Framework;
+
+namespace AspQuestionnaire.Tests
+{
+    /// <summary>
+    /// Job 4: users are added with their country, role, program, company and start date, selected, edited and deleted.
+    /// </summary>
+    [TestFixture]
+    public class UserListTests
+    {
+        [Test]
+        public void AddSelectEditAndDeleteAUser()
+        {
+            string program = Seed.SignIn("admin").GetProgramById(Seed.Program(Seed.SignIn("admin"))).Name;
+            string company = Seed.SignIn("admin").GetCompanyById(Seed.Company(Seed.SignIn("admin"))).Name;
+            string login = Seed.Name("user").Replace(" ", "");
+            SiteClient site = SiteClient.SignIn("admin", "admin").Get("User.aspx");
+            Assert.AreEqual(DateTime.Today.ToString("dd/MM/yyyy"), site.Fields().Single(f => f.Key.EndsWith("StartDateTextBox")).Value);
+
+            Dictionary<string, string> values = Values(site, login, "ann@example.com", program, company);
+            site.Click("Insert", values);
+            Assert.AreEqual(login + " Ann Lee ann@example.com", site.Row(login).Replace(" Delete Select", ""));
+
+            site.Click("Select", within: site.Command(login, "Select"));
+            StringAssert.Contains("Login " + login + " First name Ann Last name Lee Email ann@example.com Country Germany Role Individual Program " + program
+                + " Company " + company + " Start date 05/03/2025", site.Text);
+
+            site.Click("Edit");
+            site.Click("Update", new Dictionary<string, string> { { "EmailTextBox", "ann.lee@example.com" } });
+            StringAssert.Contains(login + " Ann Lee ann.lee@example.com", site.Row(login));
+            Assert.AreEqual(new DateTime(2025, 3, 5), Seed.SignIn("admin").GetUserByLogin(login).StartDate);
+
+            site.Click("Delete", within: site.Command(login, "Delete"));
+            Assert.IsNull(site.Row(login));
+            Assert.IsFalse(Seed.SignIn("admin").GetUserList().Any(u => u.Login == login));
+        }
+
+        [Test]
+        public void AMalformedEmailIsRefusedAndAddsNobody()
+        {
+            string login = Seed.Name("user").Replace(" ", "");
+            SiteClient site = SiteClient.SignIn("admin", "admin").Get("User.aspx");
+
+            site.Click("Insert", Values(site, login, "not an e-mail", site.Options("ProgramDropDownList")[0].Value, site.Options("CompanyDropDownList")[0].Value));
+
+            Assert.IsNull(site.Row(login));
+            Assert.IsNull(Seed.SignIn("admin").GetUserByLogin(login));
+        }
+
+        private static Dictionary<string, string> Values(SiteClient site, string login, string email, string program, string company)
+        {
+            return new Dictionary<string, string>
+            {
+                { "LoginTextBox", login }, { "PwdTextBox", "pw" }, { "ConfirmPwdTextBox", "pw" },
+                { "FirstNameTextBox", "Ann" }, { "LastNameTextBox", "Lee" }, { "EmailTextBox", email },
+                { "CountryDropDownList", site.OptionValue("CountryDropDownList", "Germany") },
+                { "RoleDropDownList", "2" },
+                { "ProgramDropDownList", site.OptionValue("ProgramDropDownList", program) },
+                { "CompanyDropDownList", site.OptionValue("CompanyDropDownList", company) },
+                { "StartDateTextBox", "05/03/2025" },
+            };
+        }
+    }
+}
