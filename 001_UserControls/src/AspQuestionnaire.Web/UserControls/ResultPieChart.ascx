@@ -1,9 +1,9 @@
 <%@ Control Language="C#" AutoEventWireup="true" CodeFile="ResultPieChart.ascx.cs" Inherits="UserControls_ResultPieChart" %>
     <br />
 <asp:DropDownList ID="YearDropDownList" runat="server" DataTextField="Name" DataValueField="Id" DataSourceID="YearSqlDataSource" />
-<asp:SqlDataSource ID="YearSqlDataSource" runat="server" SelectCommand="GetResultYearList" SelectCommandType="StoredProcedure" ConnectionString="<%$ ConnectionStrings:AspQuestionnaireServer %>" />
+<asp:SqlDataSource ID="YearSqlDataSource" runat="server" SelectCommand="GetResultYearList" SelectCommandType="StoredProcedure" ConnectionString="<%$ ConnectionStrings:AspQuestionnaireServer %>" ProviderName="<%$ ConnectionStrings:AspQuestionnaireServer.ProviderName %>" />
 <asp:DropDownList ID="CompanyDropDownList" runat="server" DataTextField="Name" DataValueField="Id" DataSourceID="CompanySqlDataSource" />
-<asp:SqlDataSource ID="CompanySqlDataSource" runat="server" SelectCommand="GetResultCompanyList" SelectCommandType="StoredProcedure" ConnectionString="<%$ ConnectionStrings:AspQuestionnaireServer %>" />
+<asp:SqlDataSource ID="CompanySqlDataSource" runat="server" SelectCommand="GetResultCompanyList" SelectCommandType="StoredProcedure" ConnectionString="<%$ ConnectionStrings:AspQuestionnaireServer %>" ProviderName="<%$ ConnectionStrings:AspQuestionnaireServer.ProviderName %>" />
 <asp:Button ID="ShowButton" runat="server" Text="Show" OnClick="ShowButton_Click" />
 <asp:Repeater ID="QuestionRepeater" runat="server" DataSourceID="QuestionObjectDataSource">
     <HeaderTemplate>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="ChartGenerator.aspx.cs" Inherits="ChartGenerator" %>
