@@ -31,7 +31,7 @@ start_db() {
             --auth-root-authentication-method=normal --skip-test-db > "$RUN/mysql-install.log"
     fi
     mariadbd --no-defaults --datadir="$RUN/mysql" --user="$(id -un)" --bind-address=127.0.0.1 --port=$DB_PORT \
-        --socket="$RUN/mysqld.sock" --pid-file="$RUN/mysqld.pid" --log-error="$RUN/mysqld.log" &
+        --socket="$RUN/mysqld.sock" --pid-file="$RUN/mysqld.pid" --log-error="$RUN/mysqld.log" 2>> "$RUN/mysqld.log" &
     for _ in $(seq 60); do
         mariadb-admin --no-defaults -S "$RUN/mysqld.sock" -uroot ping > /dev/null 2>&1 && break
         sleep 1
@@ -105,9 +105,9 @@ run_tests() {
     trap 'stop; rm -rf "$RUN"' EXIT
     start > /dev/null
     local runner
-    runner=$(ls -d "$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')"nunit.consolerunner/3.16.3/tools)/nunit3-console.exe
+    runner=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')nunit.consolerunner/3.16.3/tools/nunit3-console.exe
     local status=0
-    ASPQ_URL=$URL mono "$runner" "$TESTS/bin/Debug/net48/AspQuestionnaire.Tests.dll" --noheader \
+    mono "$runner" "$TESTS/bin/Debug/net48/AspQuestionnaire.Tests.dll" --noheader \
         --result="$ROOT/tests/TestResult.xml" || status=$?
     python3 - "$ROOT/tests/TestResult.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET

@@ -13,7 +13,7 @@ namespace AspQuestionnaire.Tests
     /// </summary>
     public class SiteClient
     {
-        private static readonly string BaseUrl = Environment.GetEnvironmentVariable("ASPQ_URL") ?? "http://127.0.0.1:8016/";
+        private const string BaseUrl = "http://127.0.0.1:8016/";
         private readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
 
         /// <summary>The address of the last page, relative to the site.</summary>
