@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using AspQuestionnaire.BusinessEntity;
 using NUnit.Framework;
 
 namespace AspQuestionnaire.Tests
