@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # AspQuestionnaire: build, start, stop and test the web site on this machine.
 #   ./site.sh build   the libraries into the site's Bin/
-#   ./site.sh start   MariaDB (data kept in .run/, the schema loaded on the first start),
+#   ./site.sh start   builds, then MariaDB (data kept in .run/, the schema loaded on the first start),
 #                     fastcgi-mono-server4 and nginx on 127.0.0.1
 #   ./site.sh stop    stops what start started
 #   ./site.sh test    builds, starts everything on a fresh database, runs the tests, stops
@@ -119,7 +119,7 @@ PY
 
 case "${1:-}" in
     build) build ;;
-    start) start ;;
+    start) build; start ;;
     stop) stop ;;
     test) run_tests ;;
     *) echo "usage: $0 build|start|stop|test" >&2; exit 2 ;;
