@@ -116,18 +116,14 @@ namespace AspQuestionnaire.Tests
         {
             get
             {
-                string text = Regex.Replace(Html, @"<script.*?</script>", " ", RegexOptions.Singleline);
-                text = WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]+>", " "));
-                return Regex.Replace(text, @"\s+", " ");
+                return PlainText(Regex.Replace(Html, @"<script.*?</script>", " ", RegexOptions.Singleline));
             }
         }
 
         /// <summary>The text of the grid row (table row) that holds <paramref name="text"/>, or null.</summary>
         public string Row(string text)
         {
-            return Regex.Matches(Html, @"<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline).Cast<Match>()
-                .Select(row => Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(row.Value, "<[^>]+>", " ")), @"\s+", " ").Trim())
-                .FirstOrDefault(row => row.Contains(text));
+            return RowsHtml().Select(row => PlainText(row).Trim()).FirstOrDefault(row => row.Contains(text));
         }
 
         /// <summary>The postback argument of a grid row's button, "Select$2" say, in the row that holds the text.</summary>
@@ -139,7 +135,18 @@ namespace AspQuestionnaire.Tests
         /// <summary>The HTML of the first table row that holds the text.</summary>
         public string RowHtml(string text)
         {
-            return Regex.Matches(Html, @"<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline).Cast<Match>().First(r => r.Value.Contains(text)).Value;
+            return RowsHtml().First(row => row.Contains(text));
+        }
+
+        private IEnumerable<string> RowsHtml()
+        {
+            return Regex.Matches(Html, @"<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline).Cast<Match>().Select(row => row.Value);
+        }
+
+        /// <summary>HTML as a user reads it: tags left out and spaces folded.</summary>
+        private static string PlainText(string html)
+        {
+            return Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]+>", " ")), @"\s+", " ");
         }
 
         private SiteClient Post(Dictionary<string, string> form)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using AspQuestionnaire.DALC;
 using NUnit.Framework;
 
 namespace AspQuestionnaire.Tests
@@ -14,8 +15,9 @@ namespace AspQuestionnaire.Tests
         [Test]
         public void AddSelectEditAndDeleteAUser()
         {
-            string program = Seed.SignIn("admin").GetProgramById(Seed.Program(Seed.SignIn("admin"))).Name;
-            string company = Seed.SignIn("admin").GetCompanyById(Seed.Company(Seed.SignIn("admin"))).Name;
+            DataProvider provider = Seed.SignIn("admin");
+            string program = provider.GetProgramById(Seed.Program(provider)).Name;
+            string company = provider.GetCompanyById(Seed.Company(provider)).Name;
             string login = Seed.Name("user").Replace(" ", "");
             SiteClient site = SiteClient.SignIn("admin", "admin").Get("User.aspx");
             Assert.AreEqual(DateTime.Today.ToString("dd/MM/yyyy"), site.Fields().Single(f => f.Key.EndsWith("StartDateTextBox")).Value);
@@ -31,11 +33,11 @@ namespace AspQuestionnaire.Tests
             site.Click("Edit");
             site.Click("Update", new Dictionary<string, string> { { "EmailTextBox", "ann.lee@example.com" } });
             StringAssert.Contains(login + " Ann Lee ann.lee@example.com", site.Row(login));
-            Assert.AreEqual(new DateTime(2025, 3, 5), Seed.SignIn("admin").GetUserByLogin(login).StartDate);
+            Assert.AreEqual(new DateTime(2025, 3, 5), provider.GetUserByLogin(login).StartDate);
 
             site.Click("Delete", within: site.Command(login, "Delete"));
             Assert.IsNull(site.Row(login));
-            Assert.IsFalse(Seed.SignIn("admin").GetUserList().Any(u => u.Login == login));
+            Assert.IsFalse(provider.GetUserList().Any(u => u.Login == login));
         }
 
         [Test]
