@@ -31,8 +31,10 @@ namespace AspQuestionnaire.Tests
                 + " Company " + company + " Start date 05/03/2025", site.Text);
 
             site.Click("Edit");
+            Assert.IsFalse(site.Fields().Any(f => f.Key.EndsWith("PwdTextBox") && f.Value != ""), "the stored password is not written into the page");
             site.Click("Update", new Dictionary<string, string> { { "EmailTextBox", "ann.lee@example.com" } });
             StringAssert.Contains(login + " Ann Lee ann.lee@example.com", site.Row(login));
+            Assert.IsTrue(provider.LoginUser(login, "pw"), "a password left blank keeps the stored one");
             Assert.AreEqual(new DateTime(2025, 3, 5), provider.GetUserByLogin(login).StartDate);
 
             site.Click("Delete", within: site.Command(login, "Delete"));

@@ -241,6 +241,7 @@ CREATE PROCEDURE GetUserList()
 BEGIN SELECT * FROM UserDetail u WHERE u.IsDeleted = 0 ORDER BY u.Login; END//
 CREATE PROCEDURE GetUserListByRole(IN RoleId TINYINT UNSIGNED)
 BEGIN SELECT * FROM UserDetail u WHERE u.RoleId = RoleId AND u.IsDeleted = 0 ORDER BY u.Login; END//
+-- A password left blank (empty or NULL) on an update keeps the stored one.
 CREATE PROCEDURE UpdateUser(IN Login VARCHAR(128), IN FirstName VARCHAR(128), IN LastName VARCHAR(128), IN Pwd VARCHAR(32),
   IN Email VARCHAR(128), IN CountryId CHAR(36), IN RoleId TINYINT UNSIGNED, IN ProgramId CHAR(36), IN CompanyId CHAR(36),
   IN StartDate DATETIME, IN DateCreated DATETIME, IN UserLogin VARCHAR(128))
@@ -249,15 +250,15 @@ BEGIN
       IsDeleted, DateCreated, UserLogin)
     VALUES (Login, FirstName, LastName, Pwd, Email, CountryId, RoleId, ProgramId, CompanyId, StartDate,
       0, DateCreated, UserLogin)
-  ON DUPLICATE KEY UPDATE FirstName = VALUES(FirstName), LastName = VALUES(LastName), Pwd = VALUES(Pwd),
+  ON DUPLICATE KEY UPDATE FirstName = VALUES(FirstName), LastName = VALUES(LastName), Pwd = COALESCE(NULLIF(VALUES(Pwd), ''), `User`.Pwd),
     Email = VALUES(Email), CountryId = VALUES(CountryId), RoleId = VALUES(RoleId), ProgramId = VALUES(ProgramId),
     CompanyId = VALUES(CompanyId), StartDate = VALUES(StartDate), IsDeleted = 0, DateCreated = VALUES(DateCreated),
     UserLogin = VALUES(UserLogin);
 END//
 CREATE PROCEDURE UpdateUserStatus(IN Login VARCHAR(128), IN DateCreated DATETIME, IN UserLogin VARCHAR(128))
 BEGIN UPDATE `User` u SET u.IsDeleted = 1, u.DateCreated = DateCreated, u.UserLogin = UserLogin WHERE u.Login = Login; END//
-CREATE PROCEDURE DeleteUser(IN Id VARCHAR(128), IN DateDeleted DATETIME, IN UserLogin VARCHAR(128))
-BEGIN DELETE u FROM `User` u WHERE u.Login = Id; END//
+CREATE PROCEDURE DeleteUser(IN Login VARCHAR(128), IN DateDeleted DATETIME, IN UserLogin VARCHAR(128))
+BEGIN DELETE u FROM `User` u WHERE u.Login = Login; END//
 CREATE PROCEDURE LoginUser(IN Login VARCHAR(128), IN Pwd VARCHAR(32))
 BEGIN SELECT u.Login FROM `User` u WHERE u.Login = Login AND u.Pwd = Pwd AND u.IsDeleted = 0; END//
 CREATE PROCEDURE GetUserRole(IN Login VARCHAR(128))

@@ -53,10 +53,11 @@
                     <asp:TemplateField HeaderText="Password">
                         <EditItemTemplate>
                             <asp:TextBox ID="PwdTextBox" runat="server" TextMode="Password" Width="250px" MaxLength="32"
-                                Text='<%# Eval("Pwd") %>' value='<%# Eval("Pwd") %>'></asp:TextBox><asp:RequiredFieldValidator
-                                ID="PwdRequiredFieldValidator" runat="server" ErrorMessage="*" ControlToValidate="PwdTextBox"></asp:RequiredFieldValidator><br />
+                                Text='<%# Eval("Pwd") %>'></asp:TextBox><asp:RequiredFieldValidator
+                                ID="PwdRequiredFieldValidator" runat="server" ErrorMessage="*" ControlToValidate="PwdTextBox"
+                                Enabled='<%# UserDetailsView.CurrentMode == DetailsViewMode.Insert %>'></asp:RequiredFieldValidator><br />
                             <asp:TextBox ID="ConfirmPwdTextBox" runat="server" TextMode="Password" Width="250px" MaxLength="32"
-                                Text='<%# Bind("Pwd") %>' value='<%# Eval("Pwd") %>'></asp:TextBox><asp:CompareValidator
+                                Text='<%# Bind("Pwd") %>'></asp:TextBox><asp:CompareValidator
                                 ID="PwdCompareValidator" runat="server" ErrorMessage="*" ControlToValidate="PwdTextBox"
                                 ControlToCompare="ConfirmPwdTextBox"></asp:CompareValidator>
                         </EditItemTemplate>

@@ -26,8 +26,7 @@ public partial class UserControls_ResultPieChart : System.Web.UI.UserControl
     protected void CancelButton_Click(object sender, EventArgs e)
     {
         HttpContext context = HttpContext.Current;
-        context.RewritePath("~/Default.aspx");
-        this.Page.ProcessRequest(context);
+        context.Response.Redirect("~/Default.aspx");
     }
 
     protected void ShowButton_Click(object sender, EventArgs e)

@@ -363,7 +363,6 @@ namespace ASP {
             System.Web.UI.IDataItemContainer Container;
             Container = ((System.Web.UI.IDataItemContainer)(target.BindingContainer));
             target.Text = System.Convert.ToString(this.Eval("Pwd"), System.Globalization.CultureInfo.CurrentCulture);
-            ((System.Web.UI.IAttributeAccessor)(target)).SetAttribute("value", System.Convert.ToString(this.Eval("Pwd"), System.Globalization.CultureInfo.CurrentCulture));
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
@@ -375,7 +374,14 @@ namespace ASP {
             @__ctrl.ID = "PwdRequiredFieldValidator";
             @__ctrl.ErrorMessage = "*";
             @__ctrl.ControlToValidate = "PwdTextBox";
+            @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control29);
             return @__ctrl;
+        }
+        
+        public void __DataBinding__control29(object sender, System.EventArgs e) {
+            System.Web.UI.WebControls.RequiredFieldValidator target;
+            target = ((System.Web.UI.WebControls.RequiredFieldValidator)(sender));
+            target.Enabled = (this.UserDetailsView.CurrentMode == System.Web.UI.WebControls.DetailsViewMode.Insert);
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
@@ -400,7 +406,6 @@ namespace ASP {
             if ((this.Page.GetDataItem() != null)) {
                 target.Text = System.Convert.ToString(this.Eval("Pwd"), System.Globalization.CultureInfo.CurrentCulture);
             }
-            ((System.Web.UI.IAttributeAccessor)(target)).SetAttribute("value", System.Convert.ToString(this.Eval("Pwd"), System.Globalization.CultureInfo.CurrentCulture));
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
