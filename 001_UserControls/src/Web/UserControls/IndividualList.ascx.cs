@@ -21,14 +21,14 @@ public partial class UserControls_IndividualList : System.Web.UI.UserControl
             // Go to user result view
             case "view":
                 DataProvider dataProvider = new DataProvider();
-                int questionnaireId = dataProvider.GetQuestionnaireByUser(userGridView.DataKeys[Convert.ToInt32(e.CommandArgument)].Value.ToString());
+                int? questionnaireId = dataProvider.GetQuestionnaireByUser(userGridView.DataKeys[Convert.ToInt32(e.CommandArgument)].Value.ToString());
                 if (questionnaireId == null)
                 {
                     Master.ShowMessage = GetString("NO_RESULTS");
                 }
                 else
                 {
-                    DataSet dataset = dataProvider.GetResultsForUser(questionnaireId, Convert.ToInt32(e.CommandArgument));
+                    DataSet dataset = dataProvider.GetResultsForUser(questionnaireId.Value, userGridView.DataKeys[Convert.ToInt32(e.CommandArgument)].Value.ToString());
                     Session["dataSet"] = dataset;
                     Session["login"] = userGridView.DataKeys[Convert.ToInt32(e.CommandArgument)].Value.ToString();
                     Response.Redirect("ViewResult.aspx?id=" + questionnaireId);

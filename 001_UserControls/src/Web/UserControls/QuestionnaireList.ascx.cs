@@ -44,7 +44,7 @@ public partial class UserControls_QuestionnaireList : System.Web.UI.UserControl
     /// <param name="e">Event parameters</param>
     protected void AddButton_Click(object sender, EventArgs e)
     {
-        Guid programId = new Guid(((Button)(sender)).CommandArgument);
+        string programId = ((Button)(sender)).CommandArgument;
         Response.Redirect("QuestionnaireEditor.aspx?program=" + programId);
         
     }
