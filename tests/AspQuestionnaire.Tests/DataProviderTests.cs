@@ -69,6 +69,9 @@ namespace AspQuestionnaire.Tests
             Assert.IsTrue(provider.GetProgramFullList().Single(p => p.Id == programId).IsDeleted);
             Assert.IsFalse(provider.GetCompanyList().Any(c => c.Id == companyId));
             Assert.IsFalse(provider.GetUserList().Any(u => u.Login == login));
+
+            provider.DeleteUser(login);
+            Assert.IsNull(provider.GetUserByLogin(login));
         }
 
         [Test]

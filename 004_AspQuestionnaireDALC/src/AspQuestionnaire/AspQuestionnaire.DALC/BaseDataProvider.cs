@@ -1795,8 +1795,8 @@ namespace AspQuestionnaire.DALC
 		/// <summary>
 		/// Deletes an item from the User table.
 		/// </summary>
-		/// <param name="id">The id of the item to delete</param>
-		public virtual void DeleteUser(Guid id)
+		/// <param name="login">The login of the user to delete</param>
+		public virtual void DeleteUser(string login)
 		{				
 			try
 			{
@@ -1808,7 +1808,7 @@ namespace AspQuestionnaire.DALC
 					DbTransaction transaction = con.BeginTransaction();
 					try
 					{
-						DeleteUser(id, DateTime.Now, transaction);
+						DeleteUser(login, DateTime.Now, transaction);
 						transaction.Commit();
 					}
 					catch
@@ -1832,20 +1832,20 @@ namespace AspQuestionnaire.DALC
 		/// <summary>
 		/// Deletes an item from the User table given a datetime deleted and a transaction to run under
 		/// </summary>
-		/// <param name="id">The id of the item to delete</param>
+		/// <param name="login">The login of the user to delete</param>
 		/// <param name="dateDeleted">The date the item was deleted</param>
 		/// <param name="transaction">Transaction object</param>
-		public virtual void DeleteUser(Guid id, DateTime dateDeleted, DbTransaction transaction)
+		public virtual void DeleteUser(string login, DateTime dateDeleted, DbTransaction transaction)
 		{				
 			try
 			{ 
-				Logger.Write(String.Format("DeleteUser - {0} \n Assembly - {1}", id.ToString(), Assembly.GetExecutingAssembly().FullName));															
+				Logger.Write(String.Format("DeleteUser - {0} \n Assembly - {1}", login, Assembly.GetExecutingAssembly().FullName));															
 				
 				Database database = DatabaseFactory.CreateDatabase("AspQuestionnaireServer");
 				const string spName = "DeleteUser";
 				DbCommand cmd = database.GetSqlStringCommand(spName);
 				cmd.CommandType = CommandType.StoredProcedure;				
-				database.AddInParameter(cmd, "@Id", DbType.Guid, id);
+				database.AddInParameter(cmd, "@Login", DbType.String, login);
 				database.AddInParameter(cmd, "@DateDeleted", DbType.DateTime, dateDeleted);
 				database.AddInParameter(cmd, "@UserLogin", DbType.String, System.Web.HttpContext.Current.User.Identity.Name);
 				database.ExecuteNonQuery(cmd, transaction);
