@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text;
 using AspQuestionnaire.DALC;
 using NUnit.Framework;
 
@@ -12,6 +13,8 @@ namespace AspQuestionnaire.Tests
     [TestFixture]
     public class UserListTests
     {
+        private const string Password = "Secret42";
+
         [Test]
         public void AddSelectEditAndDeleteAUser()
         {
@@ -31,10 +34,11 @@ namespace AspQuestionnaire.Tests
                 + " Company " + company + " Start date 05/03/2025", site.Text);
 
             site.Click("Edit");
-            Assert.IsFalse(site.Fields().Any(f => f.Key.EndsWith("PwdTextBox") && f.Value != ""), "the stored password is not written into the page");
+            string viewState = Encoding.UTF8.GetString(Convert.FromBase64String(site.Fields()["__VIEWSTATE"]));
+            StringAssert.DoesNotContain(Password, site.Html + viewState, "the stored password is not sent to the page");
             site.Click("Update", new Dictionary<string, string> { { "EmailTextBox", "ann.lee@example.com" } });
             StringAssert.Contains(login + " Ann Lee ann.lee@example.com", site.Row(login));
-            Assert.IsTrue(provider.LoginUser(login, "pw"), "a password left blank keeps the stored one");
+            Assert.IsTrue(provider.LoginUser(login, Password), "a password left blank keeps the stored one");
             Assert.AreEqual(new DateTime(2025, 3, 5), provider.GetUserByLogin(login).StartDate);
 
             site.Click("Delete", within: site.Command(login, "Delete"));
@@ -58,7 +62,7 @@ namespace AspQuestionnaire.Tests
         {
             return new Dictionary<string, string>
             {
-                { "LoginTextBox", login }, { "PwdTextBox", "pw" }, { "ConfirmPwdTextBox", "pw" },
+                { "LoginTextBox", login }, { "PwdTextBox", Password }, { "ConfirmPwdTextBox", Password },
                 { "FirstNameTextBox", "Ann" }, { "LastNameTextBox", "Lee" }, { "EmailTextBox", email },
                 { "CountryDropDownList", site.OptionValue("CountryDropDownList", "Germany") },
                 { "RoleDropDownList", "2" },

@@ -26,9 +26,10 @@ CREATE TABLE Answer (Id CHAR(36) NOT NULL PRIMARY KEY, Title VARCHAR(512), Quest
 CREATE TABLE Result (Id CHAR(36) NOT NULL PRIMARY KEY, QuestionId CHAR(36), LOVAnswerId CHAR(36),
   Login VARCHAR(128), BoolAnswer BIT, TextAnswer TEXT, DateCreated DATETIME) ENGINE=InnoDB;
 
--- A user with the names of the country, role, program and company.
+-- A user with the names of the country, role, program and company. The password is left out (NULL):
+-- the screens that list and edit users bind these rows, and a page must not carry it.
 CREATE VIEW UserDetail AS
-  SELECT u.Login, u.FirstName, u.LastName, u.Pwd, u.Email, u.CountryId, u.RoleId, u.ProgramId, u.CompanyId,
+  SELECT u.Login, u.FirstName, u.LastName, NULL AS Pwd, u.Email, u.CountryId, u.RoleId, u.ProgramId, u.CompanyId,
     u.StartDate, u.IsDeleted, c.Name AS Country, r.Name AS Role, p.Name AS Program, co.Name AS Company
   FROM `User` u LEFT JOIN Country c ON c.Id = u.CountryId LEFT JOIN Role r ON r.Id = u.RoleId
     LEFT JOIN Program p ON p.Id = u.ProgramId LEFT JOIN Company co ON co.Id = u.CompanyId;
