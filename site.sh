@@ -8,8 +8,8 @@
 set -euo pipefail
 
 ROOT=$(cd "$(dirname "$0")" && pwd)
-SITE=$ROOT/001_UserControls/src/AspQuestionnaire.Web
-SCHEMA=$ROOT/004_AspQuestionnaireDALC/src/Database/AspQuestionnaire.sql
+SITE=$ROOT/src/AspQuestionnaire.Web
+SCHEMA=$ROOT/src/Database/AspQuestionnaire.sql
 TESTS=$ROOT/tests/AspQuestionnaire.Tests
 RUN=${ASPQ_RUN:-$ROOT/.run}
 # The ports that web.config and the tests' App.config name.
