@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeFile="../App_web_7px1ifqj.0.cs" Inherits="UserControls_Question" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeFile="Question.ascx.cs" Inherits="UserControls_Question" %>
 <div>
     <table>
         <tr>
