@@ -339,7 +339,7 @@ namespace AspQuestionnaire.DALC
         {
             try
             {
-                Logger.Write(String.Format("GetQuestionnaireListForProgram \n Assembly - {0}", Assembly.GetExecutingAssembly().FullName));
+                Logger.Write(String.Format("GetQuestionListForQuestionnaire \n Assembly - {0}", Assembly.GetExecutingAssembly().FullName));
                 Database database = DatabaseFactory.CreateDatabase("AspQuestionnaireServer");
                 QuestionCollection returnValue = new QuestionCollection();
                 string sql = "[GetQuestionListForQuestionnaire]";
@@ -439,7 +439,7 @@ namespace AspQuestionnaire.DALC
         {
             try
             {
-                Logger.Write(String.Format("GetQuestionnaireListForProgram \n Assembly - {0}", Assembly.GetExecutingAssembly().FullName));
+                Logger.Write(String.Format("GetAnswerListForQuestion \n Assembly - {0}", Assembly.GetExecutingAssembly().FullName));
                 Database database = DatabaseFactory.CreateDatabase("AspQuestionnaireServer");
                 AnswerCollection returnValue = new AnswerCollection();
                 string sql = "[GetAnswerListForQuestion]";
@@ -469,7 +469,7 @@ namespace AspQuestionnaire.DALC
 
         #region User
 
-        public bool LoginUser(string login, string passwors)
+        public bool LoginUser(string login, string password)
         {
             try
             {
@@ -479,7 +479,7 @@ namespace AspQuestionnaire.DALC
                 DbCommand dbCommand = database.GetSqlStringCommand(sql);
                 dbCommand.CommandType = CommandType.StoredProcedure;
                 database.AddInParameter(dbCommand, "@Login", DbType.String, login);
-                database.AddInParameter(dbCommand, "@Pwd", DbType.String, passwors);
+                database.AddInParameter(dbCommand, "@Pwd", DbType.String, password);
                 if (database.ExecuteScalar(dbCommand) != null)
                 {
                     return true;
@@ -537,7 +537,7 @@ namespace AspQuestionnaire.DALC
         {
             try
             {
-                Logger.Write(String.Format("GetUserById - {0} \n Assembly - {1}", roleId, Assembly.GetExecutingAssembly().FullName));
+                Logger.Write(String.Format("GetUserListByRole - {0} \n Assembly - {1}", roleId, Assembly.GetExecutingAssembly().FullName));
                 Database database = DatabaseFactory.CreateDatabase("AspQuestionnaireServer");
                 List<User> returnValue = new List<User>();
                 string sql = "[GetUserListByRole]";
