@@ -3,7 +3,7 @@
     cellpadding="3" border="0">
     <tr style="font-weight: bold; color: #ffffff; background-color: #507CD1" height="25">
         <td colspan="2">
-            <asp:Label ID="TitltLabel" runat="server" ForeColor="White">View individual details</asp:Label></td>
+            <asp:Label ID="TitleLabel" runat="server" ForeColor="White">View individual details</asp:Label></td>
     </tr>
     <tr>
         <td>

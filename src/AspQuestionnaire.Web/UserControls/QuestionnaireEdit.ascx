@@ -28,7 +28,7 @@
     </tr>
     <tr>
         <td valign="top">
-            <asp:Label ID="Label2" runat="server">Questions</asp:Label></td>
+            <asp:Label ID="QuestionsLabel" runat="server">Questions</asp:Label></td>
         <td style="text-align: left;">
             <asp:Button ID="NewQuestionButton" runat="server" Text="Add new question" OnClick="NewQuestionButton_Click" />
             <asp:GridView ID="QuestionGridView" runat="server" CellPadding="4" ForeColor="#333333"

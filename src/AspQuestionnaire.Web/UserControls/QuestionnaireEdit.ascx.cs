@@ -55,8 +55,8 @@ public partial class UserControls_QuestionnaireEdit : UserControl
 
     if (ViewState["_ItemPopUpID"] != null)
     {
-      string QuestionID = (string)(ViewState["_ItemPopUpID"]);
-      switch (QuestionID)
+      string popUpId = (string)(ViewState["_ItemPopUpID"]);
+      switch (popUpId)
       {
         case "Message":
           ShowMessagePopUp();
@@ -65,7 +65,7 @@ public partial class UserControls_QuestionnaireEdit : UserControl
           ShowQuestionPopUp();
           break;
         default:
-          ShowItemPopUp(int.Parse(QuestionID), true);
+          ShowItemPopUp(int.Parse(popUpId), true);
           break;
       }
     }
@@ -157,10 +157,10 @@ public partial class UserControls_QuestionnaireEdit : UserControl
         }
         else
         {
-          Question QuestionForm = new Question();
-          QuestionForm.Id = Guid.NewGuid();
-          QuestionForm.QuestionnaireId = _Item.Id;
-          (_ItemPopUp as QuestionPopup).Item = QuestionForm;
+          Question question = new Question();
+          question.Id = Guid.NewGuid();
+          question.QuestionnaireId = _Item.Id;
+          (_ItemPopUp as QuestionPopup).Item = question;
         }
       }
 

@@ -19,8 +19,8 @@ public partial class UserControls_QuestionnaireView : ResultPopup
     #region -- Event handlers --
     protected void Page_Load(object sender, EventArgs e)
     {
-        AspQuestionnaire.DALC.DataProvider dataProvaider = new AspQuestionnaire.DALC.DataProvider();
-        ResultRepeater.DataSource = dataProvaider.GetResultListForUser(_QuestionnaireId, _Login);
+        AspQuestionnaire.DALC.DataProvider dataProvider = new AspQuestionnaire.DALC.DataProvider();
+        ResultRepeater.DataSource = dataProvider.GetResultListForUser(_QuestionnaireId, _Login);
         ResultRepeater.DataBind();
     }
     #endregion

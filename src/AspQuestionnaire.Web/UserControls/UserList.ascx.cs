@@ -66,8 +66,8 @@ public partial class UserControls_UserList : System.Web.UI.UserControl
     {
         if (UserDetailsView.CurrentMode == DetailsViewMode.Insert)
         {
-            TextBox tBox = (TextBox)UserDetailsView.Rows[9].Cells[1].Controls[1];
-            tBox.Text = DateTime.Now.ToString("dd/MM/yyyy");
+            TextBox startDateTextBox = (TextBox)UserDetailsView.Rows[9].Cells[1].Controls[1];
+            startDateTextBox.Text = DateTime.Now.ToString("dd/MM/yyyy");
         }
     }
     #endregion

@@ -15,19 +15,19 @@ public partial class UserControls_UserQuestionnaireDetail : System.Web.UI.UserCo
     {
         if (!Page.IsPostBack)
         {
-            DataProvider quest = new DataProvider();
+            DataProvider provider = new DataProvider();
             if (!string.IsNullOrEmpty(Request["id"]))
             {
-                Questionnaire survey = quest.GetQuestionnaireById(new Guid(Request["id"]));
+                Questionnaire survey = provider.GetQuestionnaireById(new Guid(Request["id"]));
                 TitleLabel.Text = survey.Name;  
             }
         }
     }
 
-    protected bool IsVisible(object questionTypeId, int placeHolderNomber)
+    protected bool IsVisible(object questionTypeId, int placeHolderNumber)
     {
         int id = Convert.ToInt16(questionTypeId);
-        return (id == placeHolderNomber);
+        return (id == placeHolderNumber);
     }
 
     protected void OkButton_Click(object sender, EventArgs e)
@@ -69,8 +69,8 @@ public partial class UserControls_UserQuestionnaireDetail : System.Web.UI.UserCo
             resultList.Add(result);
         }
 
-        DataProvider d = new DataProvider();
-        d.SaveResults(resultList);
+        DataProvider provider = new DataProvider();
+        provider.SaveResults(resultList);
 
         // return to survey list
         Response.Redirect("Survey.aspx");
@@ -86,8 +86,8 @@ public partial class UserControls_UserQuestionnaireDetail : System.Web.UI.UserCo
         // fill dropdown with answers
         if (Convert.ToInt16(questionTypeId) == 3)
         {
-            DataProvider d = new DataProvider();
-            List<Answer> answerList = d.GetAnswerListForQuestion(new Guid(questionId.ToString()));  
+            DataProvider provider = new DataProvider();
+            List<Answer> answerList = provider.GetAnswerListForQuestion(new Guid(questionId.ToString()));  
             
             // add blank row
             Answer emptyAnswer = new Answer();

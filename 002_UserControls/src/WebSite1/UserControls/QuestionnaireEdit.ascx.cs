@@ -98,8 +98,8 @@ public partial class UserControls_QuestionnaireEdit : System.Web.UI.UserControl
         {
             if (Request["id"] != null)
             {
-                DataProvider quest = new DataProvider();
-                Item = quest.GetQuestionnaireById(new Guid(Request["id"].ToString()));  
+                DataProvider provider = new DataProvider();
+                Item = provider.GetQuestionnaireById(new Guid(Request["id"].ToString()));  
             }
             else
             {
@@ -117,8 +117,8 @@ public partial class UserControls_QuestionnaireEdit : System.Web.UI.UserControl
 
     protected void SaveButton_Click(object sender, EventArgs e)
     {
-        DataProvider quest = new DataProvider();
-        quest.UpdateQuestionnaire(Item);  
+        DataProvider provider = new DataProvider();
+        provider.UpdateQuestionnaire(Item);  
         ShowMessagePopUp();
     }
 
@@ -265,8 +265,8 @@ public partial class UserControls_QuestionnaireEdit : System.Web.UI.UserControl
 
         ProgramDropDownList.Visible = true;
 
-        DataProvider quest = new DataProvider();
-        quest.UpdateQuestionnaireStatus(_Item.Id);
+        DataProvider provider = new DataProvider();
+        provider.UpdateQuestionnaireStatus(_Item.Id);
         Response.Redirect("Default.aspx");
     }
 

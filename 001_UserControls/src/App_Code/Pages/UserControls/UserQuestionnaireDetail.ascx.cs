@@ -26,10 +26,10 @@ public partial class UserControls_UserQuestionnaireDetail : System.Web.UI.UserCo
         }
     }
 
-    protected bool IsVisible(object questionTypeId, int placeHolderNomber)
+    protected bool IsVisible(object questionTypeId, int placeHolderNumber)
     {
         int id = Convert.ToInt16(questionTypeId);
-        return id == placeHolderNomber;
+        return id == placeHolderNumber;
     }
 
     protected void OkButton_Click(object sender, EventArgs e)
