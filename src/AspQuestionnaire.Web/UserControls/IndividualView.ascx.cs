@@ -25,7 +25,7 @@ public partial class UserControls_IndividualView : System.Web.UI.UserControl
         {
             DataProvider provider = new DataProvider();
 
-            this.Item = provider.GetUserByLogin(Request["id"].ToString());
+            this.Item = provider.GetUserByLogin(Request["id"]);
         }
     }
 
@@ -69,7 +69,7 @@ public partial class UserControls_IndividualView : System.Web.UI.UserControl
             ResultPopup resultPopup = (ResultPopup)Page.LoadControl("./UserControls/QuestionnaireView.ascx");
 
             resultPopup.QuestionnaireId = questionnaireId;
-            resultPopup.Login = Request["id"].ToString();
+            resultPopup.Login = Request["id"];
 
             ((BasePage)Page).PagePlaceHolder.Controls.Add(resultPopup);
         }

@@ -93,7 +93,7 @@ public partial class UserControls_QuestionnaireEdit : UserControl
       if (Request["id"] != null)
       {
         DataProvider Provider = new DataProvider();
-        Item = Provider.GetQuestionnaireById(new Guid(Request["id"].ToString()));
+        Item = Provider.GetQuestionnaireById(new Guid(Request["id"]));
       }
       else
       {
@@ -217,7 +217,7 @@ public partial class UserControls_QuestionnaireEdit : UserControl
         (_ItemPopUp as MessagePopup).Title = NameTextBox.Text;
       }
       (_ItemPopUp as MessagePopup).MessageText = "Do you want to delete this application?";
-      (_ItemPopUp as MessagePopup).ID = "_Item_Delete";
+      _ItemPopUp.ID = "_Item_Delete";
       ((BasePage)Page).PagePlaceHolder.Controls.Add(_ItemPopUp);
 
       _ItemPopUp.Submit += new Popup.SubmitEventHandler(MessagePopUp_Submit);
@@ -240,7 +240,7 @@ public partial class UserControls_QuestionnaireEdit : UserControl
         (_ItemPopUp as MessagePopup).Title = NameTextBox.Text;
       }
       (_ItemPopUp as MessagePopup).MessageText = "Application was saved.";
-      (_ItemPopUp as MessagePopup).ID = "_Item_Message";
+      _ItemPopUp.ID = "_Item_Message";
       ((BasePage)Page).PagePlaceHolder.Controls.Add(_ItemPopUp);
 
       _ItemPopUp.Submit += new Popup.SubmitEventHandler(MessagePopUp_Cancel);

@@ -20,7 +20,7 @@ public partial class UserControls_ResultPieChart : System.Web.UI.UserControl
             DataProvider dataProvider = new DataProvider();
 
             // If user has no results for selected questionnaire, show appropriate message
-            if (dataProvider.GetQuestionnaireResults(new Guid(Request["id"].ToString())) == 0)
+            if (dataProvider.GetQuestionnaireResults(new Guid(Request["id"])) == 0)
             {
                 QuestionRepeater.DataSourceID = "";
                 MessagePlaceHolder.Visible = true;

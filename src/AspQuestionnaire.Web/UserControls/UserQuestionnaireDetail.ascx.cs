@@ -26,8 +26,7 @@ public partial class UserControls_UserQuestionnaireDetail : System.Web.UI.UserCo
 
     protected bool IsVisible(object questionTypeId, int placeHolderNumber)
     {
-        int id = Convert.ToInt16(questionTypeId);
-        return (id == placeHolderNumber);
+        return Convert.ToInt16(questionTypeId) == placeHolderNumber;
     }
 
     protected void OkButton_Click(object sender, EventArgs e)
@@ -62,7 +61,7 @@ public partial class UserControls_UserQuestionnaireDetail : System.Web.UI.UserCo
 
                 if (cont.ID == "listDropDownList" && cont.Visible)
                 {
-                    result.LOVAnswerId = new Guid((cont as DropDownList).SelectedValue.ToString());
+                    result.LOVAnswerId = new Guid((cont as DropDownList).SelectedValue);
                 }
             }
 
