@@ -7,7 +7,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using AspQuestionnaire.BusinessEntity;
 
-public class UserControls_QuestionDetail : AspQuestionnaire.DALC.QuestionPopup
+public class UserControls_QuestionDetail : QuestionPopup
 {
     protected ObjectDataSource TypeObjectDataSource;
     protected Label NameLabel;

@@ -1,4 +1,4 @@
-public partial class UserControls_Message : PopupBase
+public partial class UserControls_Message : Popup
 {
   
 }

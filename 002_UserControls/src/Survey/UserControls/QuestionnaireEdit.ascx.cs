@@ -3,7 +3,7 @@ using System.Web.UI.WebControls;
 using AspQuestionnaire.BusinessEntity;
 using AspQuestionnaire.DALC;
 
-public partial class UserControls_QuestionnaireEdit : PopupBase
+public partial class UserControls_QuestionnaireEdit : Popup
 {    
     protected void QuestionGridView_RowCommand(object sender, GridViewCommandEventArgs e)
     {
