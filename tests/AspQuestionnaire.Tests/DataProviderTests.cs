@@ -7,7 +7,7 @@ using NUnit.Framework;
 namespace AspQuestionnaire.Tests
 {
     /// <summary>
-    /// The rules of the data access that the jobs rest on, against the test command's MariaDB.
+    /// The rules of the data access that the screens rest on, against the test command's MariaDB.
     /// </summary>
     [TestFixture]
     public class DataProviderTests

@@ -4,7 +4,7 @@ using NUnit.Framework;
 namespace AspQuestionnaire.Tests
 {
     /// <summary>
-    /// Jobs 2 and 3: programs and companies are added, selected, edited and deleted in their grid and details view.
+    /// Programs and companies are added, selected, edited and deleted in their grid and details view.
     /// </summary>
     [TestFixture]
     public class ListTests

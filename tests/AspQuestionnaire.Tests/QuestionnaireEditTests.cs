@@ -5,7 +5,7 @@ using NUnit.Framework;
 namespace AspQuestionnaire.Tests
 {
     /// <summary>
-    /// Job 5: a questionnaire is created with questions of the three types in the question dialog,
+    /// A questionnaire is created with questions of the three types in the question dialog,
     /// saved, reopened and deleted.
     /// </summary>
     [TestFixture]

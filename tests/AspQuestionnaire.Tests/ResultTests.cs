@@ -9,7 +9,7 @@ using NUnit.Framework;
 namespace AspQuestionnaire.Tests
 {
     /// <summary>
-    /// Jobs 6 and 7: administrators read an individual's answers and the pie charts of all results.
+    /// Administrators read an individual's answers and the pie charts of all results.
     /// </summary>
     [TestFixture]
     public class ResultTests

@@ -3,7 +3,7 @@ using NUnit.Framework;
 namespace AspQuestionnaire.Tests
 {
     /// <summary>
-    /// Job 1: signing in sends each role to its page and refuses a wrong password.
+    /// Signing in sends each role to its page and refuses a wrong password.
     /// </summary>
     [TestFixture]
     public class SignInTests

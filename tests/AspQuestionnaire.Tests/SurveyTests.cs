@@ -9,7 +9,7 @@ using NUnit.Framework;
 namespace AspQuestionnaire.Tests
 {
     /// <summary>
-    /// Job 8: an individual answers a questionnaire of their program and finds it answered.
+    /// An individual answers a questionnaire of their program and finds it answered.
     /// </summary>
     [TestFixture]
     public class SurveyTests

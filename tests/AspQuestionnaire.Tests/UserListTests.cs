@@ -8,7 +8,7 @@ using NUnit.Framework;
 namespace AspQuestionnaire.Tests
 {
     /// <summary>
-    /// Job 4: users are added with their country, role, program, company and start date, selected, edited and deleted.
+    /// Users are added with their country, role, program, company and start date, selected, edited and deleted.
     /// </summary>
     [TestFixture]
     public class UserListTests
