@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
+using AspQuestionnaire.BusinessEntity;
+using AspQuestionnaire.DALC;
 using NUnit.Framework;
 
 namespace AspQuestionnaire.Tests
@@ -35,20 +37,32 @@ namespace AspQuestionnaire.Tests
             site.Click("Update", new Dictionary<string, string> { { "AnswerGridView$ctl01$TitleTextBox", "Crimson" } });
             site.Click("Delete", within: "AnswerGridView", index: 1);
             StringAssert.EndsWith("List of answers Crimson Blue ", site.Text);
+            site.Click("Add", new Dictionary<string, string> { { "NewAnswerTextBox", "White" } }, within: "NewAnswerButton");
+            StringAssert.EndsWith("List of answers Crimson Blue White ", site.Text);
             site.Click("OK");
             StringAssert.EndsWith("Questions Title Edit Delete Do you agree? Why? Colour? ", site.Text);
+            site.Click("Delete", within: "QuestionGridView", index: 1);
+            site.Click("Add new question");
+            site.Click("OK", Question("Anything else?", "2"));
+            StringAssert.EndsWith("Questions Title Edit Delete Do you agree? Colour? Anything else? ", site.Text);
 
             site.Click("Save");
             StringAssert.Contains("Application was saved.", site.Text);
             site.Click("OK");
             Assert.IsFalse(site.Text.Contains("Application was saved."));
 
+            // What comes after a deleted question or answer is not given a place already taken.
+            DataProvider provider = Seed.SignIn("admin");
+            Questionnaire saved = provider.GetQuestionnaireById(provider.GetQuestionnaireList().Single(q => q.Name == name).Id);
+            CollectionAssert.AllItemsAreUnique(saved.Questions.Select(q => q.SortOrder));
+            CollectionAssert.AllItemsAreUnique(saved.Questions.Single(q => q.QuestionTypeId == 3).Answers.Select(a => a.SortOrder));
+
             site.Get("Default.aspx").Click("Edit", row: name);
             Assert.AreEqual(name, site.Fields().Single(f => f.Key.EndsWith("$NameTextBox")).Value);
             Assert.AreEqual(program, site.Options("ProgramDropDownList").Single(o => o.Key == site.Fields().Single(f => f.Key.EndsWith("$ProgramDropDownList")).Value).Value);
-            StringAssert.Contains("Do you agree? Why? Colour?", site.Text);
-            site.Click("Edit", within: "QuestionGridView", index: 2);
-            StringAssert.Contains("List of answers Crimson Blue", site.Text);
+            StringAssert.Contains("Do you agree? Colour? Anything else?", site.Text);
+            site.Click("Edit", within: "QuestionGridView", index: 1);
+            StringAssert.Contains("List of answers Crimson Blue White", site.Text);
             site.Click("Cancel", within: "_Item_");
 
             site.Click("Delete", within: "DeleteButton");

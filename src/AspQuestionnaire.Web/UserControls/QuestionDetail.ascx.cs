@@ -91,7 +91,12 @@ public partial class UserControls_QuestionDetail : QuestionPopup
         answer.QuestionId = _Item.Id;
         answer.Title = NewAnswerTextBox.Text;
         answer.IsDeleted = false;
-        answer.SortOrder = Convert.ToByte(_Item.Answers.Count+1);
+        byte sortOrder = 0;
+        foreach (Answer item in _Item.Answers)
+        {
+            sortOrder = Math.Max(sortOrder, item.SortOrder);
+        }
+        answer.SortOrder = Convert.ToByte(sortOrder + 1);
 
         _Item.Answers.Add(answer);
 

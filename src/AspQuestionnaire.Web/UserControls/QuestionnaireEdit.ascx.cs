@@ -177,7 +177,12 @@ public partial class UserControls_QuestionnaireEdit : UserControl
 
     if (_Item.Questions[questionId] == null)
     {
-      (_ItemPopUp as QuestionPopup).Item.SortOrder = Convert.ToByte(Item.Questions.Count + 1);
+      byte sortOrder = 0;
+      foreach (Question question in Item.Questions)
+      {
+        sortOrder = Math.Max(sortOrder, question.SortOrder);
+      }
+      (_ItemPopUp as QuestionPopup).Item.SortOrder = Convert.ToByte(sortOrder + 1);
       _Item.Questions.Add((_ItemPopUp as QuestionPopup).Item);
     }
     else

@@ -67,7 +67,10 @@ public class UserControls_QuestionDetail : QuestionPopup
         answer.QuestionId = _Item.Id;
         answer.Title = NewAnswerTextBox.Text;
         answer.IsDeleted = false;
-        answer.SortOrder = Convert.ToByte(_Item.Answers.Count + 1);
+        byte sortOrder = 0;
+        foreach (Answer item in _Item.Answers)
+            sortOrder = Math.Max(sortOrder, item.SortOrder);
+        answer.SortOrder = Convert.ToByte(sortOrder + 1);
         _Item.Answers.Add(answer);
         AnswerGridView.EditIndex = -1;
         BindGrid();

@@ -185,7 +185,7 @@ public partial class UserControls_QuestionnaireEdit : System.Web.UI.UserControl
 
         if (_Item.Questions.SingleOrDefault(c => c.Id == qId) == null)
         {
-            (_ItemPopUp as QuestionPopup).Item.SortOrder = Convert.ToByte(Item.Questions.Count + 1);
+            (_ItemPopUp as QuestionPopup).Item.SortOrder = Convert.ToByte(Item.Questions.Count == 0 ? 1 : Item.Questions.Max(c => c.SortOrder) + 1);
             
             _Item.Questions.Add((_ItemPopUp as QuestionPopup).Item);
         }
